@@ -35,7 +35,7 @@ namespace Dalveto.Gramatica
     /// Verdadero cuando el inicio del flujo corresponde a un texto entre comillas. El lector de entrada
     /// vendrá posicionado al final del texto, y proveerá el valor reconocido.
     /// </returns>
-    public (bool producto, Extension extension, string valor, LectorFuente lector) Aplica(in LectorFuente p_lector)
+    public (bool aceptado, Extension extension, string valor, LectorFuente lector) Aplica(in LectorFuente p_lector)
     {
       // Leading spaces are skipped, and the start position is taken after them, so the extent
       // covers only the quoted text.
@@ -118,7 +118,7 @@ namespace Dalveto.Gramatica
     /// Arroja un error cuando una regla responde con error, incluyendo el
     /// mensaje que se haya definido en el constructor.
     /// </exception>
-    public (bool producto, Extension extension, T valor, LectorFuente lector) Aplica(in LectorFuente p_lector)
+    public (bool aceptado, Extension extension, T valor, LectorFuente lector) Aplica(in LectorFuente p_lector)
     {
       LectorFuente v_lector = p_lector;
       try
@@ -217,7 +217,7 @@ namespace Dalveto.Gramatica
     /// Verdadero cuando el inicio del flujo corresponde a un texto. El lector de entrada
     /// vendrá posicionado al final del texto, y proveerá el valor reconocido.
     /// </returns>
-    public (bool producto, Extension extension, string valor, LectorFuente lector) Aplica(in LectorFuente p_lector)
+    public (bool aceptado, Extension extension, string valor, LectorFuente lector) Aplica(in LectorFuente p_lector)
     {
       LectorFuente v_lector = p_lector;
       Posicion v_inicio = v_lector.Posicion;

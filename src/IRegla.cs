@@ -35,7 +35,7 @@ namespace Dalveto.Gramatica
     /// Aplica una regla de gramática al lector proporcionado y retorna la tríada que la describe.
     /// </summary>
     /// <param name="p_lector">Lector de la fuente.</param>
-    (bool producto, Extension extension, T valor, LectorFuente lector) Aplica(in LectorFuente p_lector);
+    (bool aceptado, Extension extension, T valor, LectorFuente lector) Aplica(in LectorFuente p_lector);
   }
 
   /// <summary>

@@ -33,14 +33,14 @@ namespace Dalveto.Gramatica
 		/// successful application. Any exception it throws propagates to the caller, because
 		/// nothing here catches it.
 		/// </summary>
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			// The reader is passed by readonly reference. This rule never advances it itself; only
 			// the reader returned by the wrapped rule reflects consumed input.
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7, resultado.Nodo.Item8, resultado.Nodo.Item9, resultado.Nodo.Item10, resultado.Nodo.Item11, resultado.Nodo.Item12, resultado.Nodo.Item13, resultado.Nodo.Item14), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7, resultado.valor.Item8, resultado.valor.Item9, resultado.valor.Item10, resultado.valor.Item11, resultado.valor.Item12, resultado.valor.Item13, resultado.valor.Item14), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		/// <summary>
@@ -68,12 +68,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7, resultado.Nodo.Item8, resultado.Nodo.Item9, resultado.Nodo.Item10, resultado.Nodo.Item11, resultado.Nodo.Item12, resultado.Nodo.Item13, resultado.Nodo.Item14, resultado.Nodo.Item15), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7, resultado.valor.Item8, resultado.valor.Item9, resultado.valor.Item10, resultado.valor.Item11, resultado.valor.Item12, resultado.valor.Item13, resultado.valor.Item14, resultado.valor.Item15), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -105,13 +105,13 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
 			// On failure this arity reports Extension.Ninguna rather than the extension the
 			// wrapped rule returned. Callers that read the span of a failed match get an empty one
 			// here, while every other arity passes the wrapped rule's extension through.
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor), resultado.lector);
 			else
 				return (false, Extension.Ninguna, default(U), p_lector);
 		}
@@ -137,14 +137,14 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
 			// Success is decided entirely by the wrapped rule. This production adds no condition
 			// of its own, so any sequence that matches always produces a node.
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -164,12 +164,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -188,12 +188,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -212,12 +212,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -235,12 +235,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -258,12 +258,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -281,12 +281,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7, resultado.Nodo.Item8), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7, resultado.valor.Item8), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -304,12 +304,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7, resultado.Nodo.Item8, resultado.Nodo.Item9), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7, resultado.valor.Item8, resultado.valor.Item9), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -327,12 +327,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7, resultado.Nodo.Item8, resultado.Nodo.Item9, resultado.Nodo.Item10), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7, resultado.valor.Item8, resultado.valor.Item9, resultado.valor.Item10), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
@@ -350,12 +350,12 @@ namespace Dalveto.Gramatica
 		}
 
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
-		public (bool Éxito, Extension Extensión, U Nodo, LectorFuente lector) Aplica(in LectorFuente p_lector) {
+		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			if (resultado.Éxito)
-				return (true, resultado.Extensión, func(resultado.Extensión, resultado.Nodo.Item1, resultado.Nodo.Item2, resultado.Nodo.Item3, resultado.Nodo.Item4, resultado.Nodo.Item5, resultado.Nodo.Item6, resultado.Nodo.Item7, resultado.Nodo.Item8, resultado.Nodo.Item9, resultado.Nodo.Item10, resultado.Nodo.Item11), resultado.lector);
+			if (resultado.aceptado)
+				return (true, resultado.extension, func(resultado.extension, resultado.valor.Item1, resultado.valor.Item2, resultado.valor.Item3, resultado.valor.Item4, resultado.valor.Item5, resultado.valor.Item6, resultado.valor.Item7, resultado.valor.Item8, resultado.valor.Item9, resultado.valor.Item10, resultado.valor.Item11), resultado.lector);
 			else
-				return (false, resultado.Extensión, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		/// <summary>

@@ -47,7 +47,7 @@ namespace Dalveto.Gramatica
             // On the first pass "lector" and "anterior" are equal, so only the second condition
             // lets the loop start. After that, the loop goes on while the last match advanced the
             // reader.
-            while (lector.Posicion.IndiceExacto > anterior.Posicion.IndiceExacto || posiciónInicio.IndiceExacto == anterior.Posicion.IndiceExacto)
+            while (lector.Posicion.Desplazamiento > anterior.Posicion.Desplazamiento || posiciónInicio.Desplazamiento == anterior.Posicion.Desplazamiento)
             {
                 // Once a later attempt fails, this saved reader is the one just after the last
                 // successful match. That reader is what gets returned.
@@ -69,7 +69,7 @@ namespace Dalveto.Gramatica
                     {
                         // On rejection the caller gets back the original reader, so nothing is
                         // consumed.
-                        return (false, Extension.Nula, Enumerable.Empty<T>(), p_lector);
+                        return (false, Extension.Ninguna, Enumerable.Empty<T>(), p_lector);
                     }
                 }
                 else

@@ -16,7 +16,7 @@ namespace Dalveto.Gramatica
         /// The base rule keeps the terminal and the token function. This class only adds the
         /// conversion that is applied on success.
         /// </summary>
-        internal ReglaTokenizadaTransformada(TerminalConocido p_terminalInicial, Func<T, TTransformado> p_funciónTransformación, Func<LectorFuente, (bool, Extension, T)> p_función) : base(p_terminalInicial, p_función)
+        internal ReglaTokenizadaTransformada(ITerminal p_terminalInicial, Func<T, TTransformado> p_funciónTransformación, Func<LectorFuente, (bool, Extension, T)> p_función) : base(p_terminalInicial, p_función)
         {
             FunciónTransformación = p_funciónTransformación;
         }

@@ -238,7 +238,7 @@ namespace Dalveto.Gramatica
             return p_visitante.Visita(this, p_parametros);
         }
 
-        (bool exito, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18, T19, T20) resultado, LectorFuente lector)
+        (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18, T19, T20), LectorFuente)
             IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18, T19, T20)>.Aplica(in LectorFuente p_lector) => Aplica(in p_lector);
     }
 }

@@ -175,7 +175,7 @@ namespace Dalveto.Gramatica
         /// of 7, 7, 7, 7 and 2, which is 30 values in all. Keep this shape in step with the
         /// interface type on the class, because the two must match exactly.
         /// </summary>
-        public (bool Aceptado, Extension Posicion, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29))))) Valor, LectorFuente SiguienteLector) Aplica(in LectorFuente p_lector)
+        public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29))))), LectorFuente) Aplica(in LectorFuente p_lector)
         {
             var (aceptado0, posicion0, valor0, siguienteLector0) = this.regla0.Aplica(p_lector);
             // On failure the caller's original p_lector is returned rather than siguienteLector0.

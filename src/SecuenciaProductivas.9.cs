@@ -289,7 +289,7 @@ namespace Dalveto.Gramatica
 			return p_visitante.Visita(this, p_parametros);
 		}
 
-		(bool Aceptado, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18) Resultado, LectorFuente) IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18)>.Aplica(in LectorFuente p_lector)
+		(bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18), LectorFuente) IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18)>.Aplica(in LectorFuente p_lector)
 			=> Aplica(in p_lector);
 	}
 }

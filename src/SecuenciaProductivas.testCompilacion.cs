@@ -170,7 +170,7 @@ namespace Dalveto.Gramatica
 			return p_visitante.Visita( this, p_parametros );
 		}
 
-		(Boolean Aplica, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10), LectorFuente)
+		(Boolean, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10), LectorFuente)
 			IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10)>.Aplica( in LectorFuente p_lector )
 			=> Aplica( p_lector );
 	}
