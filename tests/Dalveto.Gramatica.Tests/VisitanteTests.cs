@@ -23,8 +23,9 @@ namespace Dalveto.Gramatica.Tests
 			var omision = new Omision<int>(entero);
 			IRegla[] reglas =
 			{
-				new Identificador(), entero, new Decimal(), new Nada(), new Error(null, "m"), new Error<int>(entero), omision,
+				Regla.Literal("m"), new Identificador(), entero, new Decimal(), new Nada(), new Error(null, "m"), new Error<int>(entero), omision,
 				new ImproductivaOImproductiva(omision, omision), new ImproductivaEImproductiva(omision, omision), new ImproductivaConFiltro(omision, Regla.SaltaEspacios),
+				Regla.Opcion(entero, entero), Regla.Repetida(entero), Regla.RepetidaPeroPocas(entero, 1),
 				new Diferida<int>(), new Intenta<int>(entero, "m"), new ProductivaConFiltro<int>(entero, Regla.SaltaEspacios), new ProductivaOImproductiva<int>(entero, omision),
 				new ImproductivaYProductiva<int>(omision, entero), new ProductivaEImproductiva<int>(entero, omision),
 				new ProduccionOmision<int>(omision, p_extension => 0), new ProduccionOmisionSinExtension<int>(omision, () => 0),
@@ -36,6 +37,7 @@ namespace Dalveto.Gramatica.Tests
 			Assert.Equal("ProductivaOImproductiva`1", new Opcional<int>(entero).Acepta(visitante, null));
 			Assert.Equal("IReglaProductiva`1", new Texto().Acepta(visitante, null));
 			Assert.Equal("IReglaProductiva`1", new Todo(omision).Acepta(visitante, null));
+			Assert.Equal("IReglaProductiva`1", Regla.TokenizadaTransformada<int, string>(entero, p_valor => "", p_lector => default).Acepta(visitante, null));
 		}
 	}
 }
