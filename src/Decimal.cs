@@ -85,13 +85,13 @@ namespace Dalveto.Gramatica
 				lector.Lee();
 				// Each fractional digit weighs one tenth of the previous one: for "0.25", 2/10
 				// plus 5/100 gives 0.25.
-				var divisor = 10;
+				var peso = 0.1m;
 				while (lector.Ojea(0) >= '0' && lector.Ojea(0) <= '9')
 				{
 					lexema.Append(lector.Ojea(0));
-					valor += (decimal)(lector.Ojea(0) - 48) / (decimal)divisor;
+					valor += (lector.Ojea(0) - 48) * peso;
 					lector.Lee();
-					divisor *= 10;
+					peso /= 10;
 				}
 			}
 

@@ -25,9 +25,6 @@ namespace Dalveto.Gramatica
 			if (existe)
 				return (existe, extension, lector);
 
-			// The start is taken from the failed first attempt, so it is usually the default
-			// position, not the real start.
-			var posicion = extension.Inicio;
 			// The second alternative starts over from the original position.
 			lector = p_lector;
 			(existe, extension, lector) = improductiva1.Aplica(lector);
@@ -35,8 +32,6 @@ namespace Dalveto.Gramatica
 				return (false, default, p_lector);
 			else
 			{
-				var posicionFin = extension.Fin;
-				extension = new Extension(posicion, posicionFin);
 				return (true, extension, lector);
 			}
 		}

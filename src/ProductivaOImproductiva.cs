@@ -27,16 +27,11 @@ namespace Dalveto.Gramatica
 			if (existe)
 				return (existe, extension, valor, lector);
 
-			// After a failure the extension is usually default, so the combined start can be the
-			// default position.
-			var posicion = extension.Inicio;
 			(existe, extension, lector) = improductiva.Aplica(p_lector);
 			if (!existe)
 				return (false, default, default, p_lector);
 			else
 			{
-				var posicionFin = extension.Fin;
-				extension = new Extension(posicion, posicionFin);
 				// The value here is the default from the failed productive rule.
 				return (true, extension, valor, lector);
 			}

@@ -47,9 +47,9 @@ namespace Dalveto.Gramatica
                 (bool aplica, Extension extensionRegla, T elementoRegla, LectorFuente lectorRegla) = regla.Aplica(in lector);
                 if (aplica)
                 {
-                    // This is overwritten on every match, so it ends up holding the start of the
-                    // last match.
-                    posiciónInicio = extensionRegla.Inicio;
+                    // Only the first match sets the start, so the span covers every match.
+                    if (elementos.Count == 0)
+                        posiciónInicio = extensionRegla.Inicio;
                     lector = lectorRegla;
                     elementos.Add(elementoRegla);
                 }

@@ -32,11 +32,12 @@ namespace Dalveto.Gramatica.Tests
 		{
 			var repetida = Regla.Repetida(new Identificador());
 
-			var (aceptado, _, valor, fin) = Prueba.Aplica(repetida, "a b c 1");
-			Assert.Equal((true, "1:6"), (aceptado, fin));
+			var (aceptado, extension, valor, fin) = Prueba.Aplica(repetida, "a b c 1");
+			Assert.Equal((true, "1:1-1:6", "1:6"), (aceptado, extension, fin));
 			Assert.Equal(new[] { "a", "b", "c" }, valor);
 			Assert.Equal((true, "1:1-1:1", "1:1"), (Prueba.Aplica(repetida, "1").aceptado, Prueba.Aplica(repetida, "1").extension, Prueba.Aplica(repetida, "1").fin));
 			Assert.Empty(Prueba.Aplica(repetida, "1").valor);
+			Assert.Equal("1:2-1:8", Prueba.Aplica(Regla.Secuencia(repetida, Regla.Literal(";")), " a b c;").extension);
 		}
 
 		[Fact]
@@ -44,8 +45,11 @@ namespace Dalveto.Gramatica.Tests
 		{
 			var pocas = Regla.RepetidaPeroPocas(new Identificador(), 2);
 
-			Assert.Equal(new[] { "a", "b" }, Prueba.Aplica(pocas, "a b 1").valor);
-			var (aceptado, _, valor, fin) = Prueba.Aplica(pocas, "a b c");
+			var (aceptado, extension, valor, fin) = Prueba.Aplica(pocas, "a b 1");
+			Assert.Equal((true, "1:1-1:4", "1:4"), (aceptado, extension, fin));
+			Assert.Equal(new[] { "a", "b" }, valor);
+
+			(aceptado, _, valor, fin) = Prueba.Aplica(pocas, "a b c");
 			Assert.Equal((false, "1:1"), (aceptado, fin));
 			Assert.Empty(valor);
 		}
@@ -73,7 +77,7 @@ namespace Dalveto.Gramatica.Tests
 			var puntoYComa = new Omision<string>(Regla.Literal(";"));
 
 			Assert.Equal((true, "1:2-1:3", 5, "1:3"), Prueba.Aplica(new Opcional<int>(entero), " 5"));
-			Assert.Equal((true, 0, "1:1"), (Prueba.Aplica(new Opcional<int>(entero), "x").aceptado, Prueba.Aplica(new Opcional<int>(entero), "x").valor, Prueba.Aplica(new Opcional<int>(entero), "x").fin));
+			Assert.Equal((true, "1:1-1:1", 0, "1:1"), Prueba.Aplica(new Opcional<int>(entero), "  x"));
 			Assert.Equal((true, "1:2-1:3", "1:3"), Prueba.Aplica(igual, " ="));
 			Assert.Equal((true, "1:1-1:1", "1:1"), Prueba.Aplica(new Nada(), " x"));
 
@@ -85,7 +89,7 @@ namespace Dalveto.Gramatica.Tests
 			Assert.Equal((false, "1:1"), (Prueba.Aplica(new ProductivaEImproductiva<int>(entero, puntoYComa), "5 =").aceptado, Prueba.Aplica(new ProductivaEImproductiva<int>(entero, puntoYComa), "5 =").fin));
 			Assert.Equal((true, "1:1-1:4", "1:4"), Prueba.Aplica(new ImproductivaEImproductiva(igual, puntoYComa), "= ;"));
 			Assert.Equal((false, "0:0-0:0", "1:1"), Prueba.Aplica(new ImproductivaEImproductiva(igual, puntoYComa), "= ="));
-			Assert.Equal((true, "1:2"), (Prueba.Aplica(new ImproductivaOImproductiva(igual, puntoYComa), ";").aceptado, Prueba.Aplica(new ImproductivaOImproductiva(igual, puntoYComa), ";").fin));
+			Assert.Equal((true, "1:2-1:3", "1:3"), Prueba.Aplica(new ImproductivaOImproductiva(igual, puntoYComa), " ;"));
 			Assert.Equal((false, "0:0-0:0", "1:1"), Prueba.Aplica(new ImproductivaOImproductiva(igual, puntoYComa), "x"));
 
 			Assert.Equal((true, "1:2-1:3", "1:2-1:3", "1:3"), Prueba.Aplica(new ProduccionOmision<string>(igual, Prueba.Texto), " ="));

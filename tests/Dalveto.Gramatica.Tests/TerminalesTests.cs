@@ -23,6 +23,7 @@ namespace Dalveto.Gramatica.Tests
 		{
 			Assert.Equal((true, "1:1-1:7", -15m, "1:7"), Prueba.Aplica(new Decimal(), "-1.5e1;"));
 			Assert.Equal(0.25m, Prueba.Aplica(new Decimal(), ".25").valor);
+			Assert.Equal(3.14159265358979m, Prueba.Aplica(new Decimal(), "3.14159265358979").valor);
 			Assert.Equal(1.5m, Prueba.Aplica(new Decimal(), "15e-1").valor);
 			Assert.Equal(7m, Prueba.Aplica(new Decimal(), "7.x").valor);
 			Assert.Equal((false, "1:1"), (Prueba.Aplica(new Decimal(), "3e").aceptado, Prueba.Aplica(new Decimal(), "3e").fin));
