@@ -11,12 +11,12 @@ namespace Dalveto.Gramatica
 		{
 			var lector = Regla.SaltaEspacios(p_lector);
 			var inicio = lector.Posicion;
-			for (var i = 0; i < lexema.Length; i++)
-				if (lector.Ojea(i) != lexema[i])
+			foreach (var caracter in lexema)
+			{
+				if (lector.Ojea(0) != caracter)
 					return (false, default, default, p_lector);
-
-			for (var i = 0; i < lexema.Length; i++)
 				lector.Lee();
+			}
 			return (true, new Extension(inicio, lector.Posicion), lexema, lector);
 		}
 	}
