@@ -11,7 +11,7 @@ namespace Dalveto.Gramatica.Tests
 		{
 			Assert.Equal((true, "2:2-2:4", "si", "2:4"), Prueba.Aplica(Regla.Literal("si"), "\n si!"));
 			Assert.Equal((false, "0:0-0:0", null, "1:1"), Prueba.Aplica(Regla.Literal("si"), " so"));
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(Regla.Literal("si"), " s").aceptado, Prueba.Aplica(Regla.Literal("si"), " s").fin));
+			Assert.Equal((false, "0:0-0:0", null, "1:1"), Prueba.Aplica(Regla.Literal("si"), " s"));
 
 			var error = Assert.Throws<ErrorSintacticoException>(() => Prueba.Aplica(new Error<string>(Regla.Opcion(Regla.Literal("si"), Regla.Literal("no"))), "x"));
 			Assert.Equal("Se esperaba \"no\" o \"si\".", error.Message);
@@ -24,7 +24,7 @@ namespace Dalveto.Gramatica.Tests
 
 			Assert.Equal((true, "1:2-1:4", "no", "1:4"), Prueba.Aplica(opcion, " no"));
 			Assert.Equal("si", Prueba.Aplica(opcion, "si").valor);
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(opcion, " x").aceptado, Prueba.Aplica(opcion, " x").fin));
+			Assert.Equal((false, "0:0-0:0", null, "1:1"), Prueba.Aplica(opcion, " x"));
 		}
 
 		[Fact]
@@ -35,8 +35,9 @@ namespace Dalveto.Gramatica.Tests
 			var (aceptado, extension, valor, fin) = Prueba.Aplica(repetida, "a b c 1");
 			Assert.Equal((true, "1:1-1:6", "1:6"), (aceptado, extension, fin));
 			Assert.Equal(new[] { "a", "b", "c" }, valor);
-			Assert.Equal((true, "1:1-1:1", "1:1"), (Prueba.Aplica(repetida, "1").aceptado, Prueba.Aplica(repetida, "1").extension, Prueba.Aplica(repetida, "1").fin));
-			Assert.Empty(Prueba.Aplica(repetida, "1").valor);
+			(aceptado, extension, valor, fin) = Prueba.Aplica(repetida, "1");
+			Assert.Equal((true, "1:1-1:1", "1:1"), (aceptado, extension, fin));
+			Assert.Empty(valor);
 			Assert.Equal("1:2-1:8", Prueba.Aplica(Regla.Secuencia(repetida, Regla.Literal(";")), " a b c;").extension);
 		}
 
@@ -66,7 +67,7 @@ namespace Dalveto.Gramatica.Tests
 				new Produccion<int, string, int, string>(Regla.Secuencia(Regla.Literal("("), expresion, Regla.Literal(")")), (p_extension, p_abre, p_valor, p_cierra) => p_valor + 1)));
 
 			Assert.Equal((true, "1:1-2:4", 8, "2:4"), Prueba.Aplica(expresion, "((( 5\n)))"));
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(expresion, "((5)").aceptado, Prueba.Aplica(expresion, "((5)").fin));
+			Assert.Equal((false, "0:0-0:0", 0, "1:1"), Prueba.Aplica(expresion, "((5)"));
 		}
 
 		[Fact]
@@ -83,10 +84,10 @@ namespace Dalveto.Gramatica.Tests
 
 			// Improductiva y productiva: la extensión es la de la productiva.
 			Assert.Equal((true, "1:3-1:4", 5, "1:4"), Prueba.Aplica(new ImproductivaYProductiva<int>(igual, entero), "= 5"));
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(new ImproductivaYProductiva<int>(igual, entero), "= x").aceptado, Prueba.Aplica(new ImproductivaYProductiva<int>(igual, entero), "= x").fin));
+			Assert.Equal((false, "0:0-0:0", 0, "1:1"), Prueba.Aplica(new ImproductivaYProductiva<int>(igual, entero), "= x"));
 			// Productiva e improductiva: la extensión cubre las dos.
 			Assert.Equal((true, "1:1-1:4", 5, "1:4"), Prueba.Aplica(new ProductivaEImproductiva<int>(entero, puntoYComa), "5 ;"));
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(new ProductivaEImproductiva<int>(entero, puntoYComa), "5 =").aceptado, Prueba.Aplica(new ProductivaEImproductiva<int>(entero, puntoYComa), "5 =").fin));
+			Assert.Equal((false, "0:0-0:0", 0, "1:1"), Prueba.Aplica(new ProductivaEImproductiva<int>(entero, puntoYComa), "5 ="));
 			Assert.Equal((true, "1:1-1:4", "1:4"), Prueba.Aplica(new ImproductivaEImproductiva(igual, puntoYComa), "= ;"));
 			Assert.Equal((false, "0:0-0:0", "1:1"), Prueba.Aplica(new ImproductivaEImproductiva(igual, puntoYComa), "= ="));
 			Assert.Equal((true, "1:2-1:3", "1:3"), Prueba.Aplica(new ImproductivaOImproductiva(igual, puntoYComa), " ;"));
@@ -112,7 +113,7 @@ namespace Dalveto.Gramatica.Tests
 
 			Assert.Equal((true, "1:1-1:4", 3, "1:4"), Prueba.Aplica<int>(equis, "xxxy"));
 			Assert.Equal((true, "1:1-1:4", "xxx", "1:4"), Prueba.Aplica<string>(equis, "xxxy"));
-			Assert.Equal((false, 0, "1:1"), (Prueba.Aplica<int>(equis, "y").aceptado, Prueba.Aplica<int>(equis, "y").valor, Prueba.Aplica<int>(equis, "y").fin));
+			Assert.Equal((false, "0:0-0:0", 0, "1:1"), Prueba.Aplica<int>(equis, "y"));
 			Assert.IsType<Identificador>(Assert.Single(equis.Inicio()));
 		}
 

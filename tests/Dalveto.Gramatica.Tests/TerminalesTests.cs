@@ -26,7 +26,7 @@ namespace Dalveto.Gramatica.Tests
 			Assert.Equal(3.14159265358979m, Prueba.Aplica(new Decimal(), "3.14159265358979").valor);
 			Assert.Equal(1.5m, Prueba.Aplica(new Decimal(), "15e-1").valor);
 			Assert.Equal(7m, Prueba.Aplica(new Decimal(), "7.x").valor);
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(new Decimal(), "3e").aceptado, Prueba.Aplica(new Decimal(), "3e").fin));
+			Assert.Equal((false, "0:0-0:0", 0m, "1:1"), Prueba.Aplica(new Decimal(), "3e"));
 			Assert.False(Prueba.Aplica(new Decimal(), "-.").aceptado);
 			Assert.False(Prueba.Aplica(new Decimal(), "x").aceptado);
 		}
@@ -35,7 +35,7 @@ namespace Dalveto.Gramatica.Tests
 		public void TextoLeeEntreComillasYFallaSinLaDeCierre()
 		{
 			Assert.Equal((true, "1:2-1:6", "ab", "1:6"), Prueba.Aplica(new Texto(), " \"ab\" "));
-			Assert.Equal((false, "1:1"), (Prueba.Aplica(new Texto(), "\"ab").aceptado, Prueba.Aplica(new Texto(), "\"ab").fin));
+			Assert.Equal((false, "0:0-0:0", null, "1:1"), Prueba.Aplica(new Texto(), "\"ab"));
 		}
 
 		[Fact]
