@@ -107,13 +107,10 @@ namespace Dalveto.Gramatica
 		public System.Collections.Generic.IEnumerable<ITerminal> Inicio() => productiva.Inicio();
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector) {
 			var resultado = productiva.Aplica(in p_lector);
-			// On failure this arity reports Extension.Ninguna rather than the extension the
-			// wrapped rule returned. Callers that read the span of a failed match get an empty one
-			// here, while every other arity passes the wrapped rule's extension through.
 			if (resultado.aceptado)
 				return (true, resultado.extension, func(resultado.extension, resultado.valor), resultado.lector);
 			else
-				return (false, Extension.Ninguna, default(U), p_lector);
+				return (false, resultado.extension, default(U), p_lector);
 		}
 
 		public TResultado Acepta<TParametros, TResultado>(IVisitante<TParametros, TResultado> p_visitante, TParametros p_parametros) {
