@@ -37,22 +37,23 @@ namespace Dalveto.Gramatica
 				if (signo == -1)
 					lector.Lee();
 
-				int valor = lector.Ojea(0) - 48;
+				long valor = lector.Ojea(0) - 48;
 				lector.Lee();
 				while (lector.Ojea(0) >= '0' && lector.Ojea(0) <= '9')
 				{
 					lexema.Append(lector.Ojea(0));
-					// Values beyond the int range wrap silently, since the arithmetic is unchecked
-					// by default.
 					valor *= 10;
 					valor += lector.Ojea(0) - 48;
+					// A numeral beyond the int range is no int: it fails instead of wrapping.
+					if (valor * signo > int.MaxValue || valor * signo < int.MinValue)
+						return (false, default, default, p_lector);
 					lector.Lee();
 				}
 
 				valor *= signo;
 				var extension = new Extension(inicio, lector.Posicion);
 
-				return (true, extension, valor, lector);
+				return (true, extension, (int)valor, lector);
 			}
 			else
 			{
