@@ -40,7 +40,7 @@ namespace Dalveto.Gramatica
 
             // On the first pass both readers are equal, so only the second condition lets the loop
             // start. After that, the loop goes on while the last match advanced the reader.
-            while (lector.Posicion.Desplazamiento > anterior.Posicion.Desplazamiento || posiciónInicio.Desplazamiento == anterior.Posicion.Desplazamiento)
+            while (lector.Posicion.Desplazamiento > anterior.Posicion.Desplazamiento || elementos.Count == 0)
             {
                 anterior = lector;
 

@@ -47,7 +47,7 @@ namespace Dalveto.Gramatica
             // On the first pass "lector" and "anterior" are equal, so only the second condition
             // lets the loop start. After that, the loop goes on while the last match advanced the
             // reader.
-            while (lector.Posicion.Desplazamiento > anterior.Posicion.Desplazamiento || posiciónInicio.Desplazamiento == anterior.Posicion.Desplazamiento)
+            while (lector.Posicion.Desplazamiento > anterior.Posicion.Desplazamiento || elementos.Count == 0)
             {
                 // Once a later attempt fails, this saved reader is the one just after the last
                 // successful match. That reader is what gets returned.

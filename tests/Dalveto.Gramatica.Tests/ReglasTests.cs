@@ -39,6 +39,8 @@ namespace Dalveto.Gramatica.Tests
 			Assert.Equal((true, "1:1-1:1", "1:1"), (aceptado, extension, fin));
 			Assert.Empty(valor);
 			Assert.Equal("1:2-1:8", Prueba.Aplica(Regla.Secuencia(repetida, Regla.Literal(";")), " a b c;").extension);
+			// A rule that matches without reading ends the repetition after that match.
+			Assert.Equal(new[] { 0 }, Prueba.Aplica(Regla.Repetida(new Opcional<int>(new Int32())), "x").valor);
 		}
 
 		[Fact]
@@ -53,6 +55,7 @@ namespace Dalveto.Gramatica.Tests
 			(aceptado, _, valor, fin) = Prueba.Aplica(pocas, "a b c");
 			Assert.Equal((false, "1:1"), (aceptado, fin));
 			Assert.Empty(valor);
+			Assert.Equal(new[] { 0 }, Prueba.Aplica(Regla.RepetidaPeroPocas(new Opcional<int>(new Int32()), 2), "x").valor);
 		}
 
 		[Fact]
