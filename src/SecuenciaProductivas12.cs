@@ -70,7 +70,7 @@ namespace Dalveto.Gramatica
         /// result is false with default span and value, and it carries the caller's p_lector
         /// unchanged. No partial results are returned, and the position does not advance.
         /// </summary>
-        public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11)), LectorFuente) Aplica(ref readonly LectorFuente p_lector)
+        public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11)), LectorFuente) Aplica(in LectorFuente p_lector)
         {
             var (valido_0, extension_0, producido_0, lector_0) = regla0.Aplica(in p_lector);
 

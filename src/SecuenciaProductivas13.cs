@@ -67,7 +67,7 @@ namespace Dalveto.Gramatica
         /// Same contract as the twelve-rule form, with one more step. Every rule must match in
         /// order, and any failure returns false together with the caller's original reader.
         /// </summary>
-        public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12)), LectorFuente) Aplica(ref readonly LectorFuente p_lector)
+        public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12)), LectorFuente) Aplica(in LectorFuente p_lector)
         {
             var (valido_0, extension_0, producido_0, lector_0) = regla0.Aplica(in p_lector);
 
