@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Dalveto.Gramatica
@@ -86,13 +85,13 @@ namespace Dalveto.Gramatica
 		public IEnumerable<ITerminal> Inicio()
 			=> regla0.Inicio();
 
-		public (Boolean, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9), LectorFuente) Aplica
+		public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9), LectorFuente) Aplica
 		( in LectorFuente p_lector )
 		{
-			(Boolean Aplica, Extension extension, T0 valor, LectorFuente lector) = regla0.Aplica( p_lector );
+			(bool aplica, Extension extension, T0 valor0, LectorFuente lector) = regla0.Aplica( p_lector );
 			// Every failure returns the caller's p_lector rather than the advanced lector, so a
 			// failed sequence consumes nothing even when earlier sub-rules matched.
-			if( !Aplica )
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
 			// The span starts where the first sub-rule's match starts, taken before later calls
@@ -100,40 +99,40 @@ namespace Dalveto.Gramatica
 			// skips input first.
 			Posicion posicionInicial = extension.Inicio;
 
-			(Aplica, extension, T1 valor1, lector) = regla1.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T1 valor1, lector) = regla1.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T2 valor2, lector) = regla2.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T2 valor2, lector) = regla2.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T3 valor3, lector) = regla3.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T3 valor3, lector) = regla3.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T4 valor4, lector) = regla4.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T4 valor4, lector) = regla4.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T5 valor5, lector) = regla5.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T5 valor5, lector) = regla5.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T6 valor6, lector) = regla6.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T6 valor6, lector) = regla6.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T7 valor7, lector) = regla7.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T7 valor7, lector) = regla7.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T8 valor8, lector) = regla8.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T8 valor8, lector) = regla8.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T9 valor9, lector) = regla9.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T9 valor9, lector) = regla9.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
 			// The span ends at the reader position after the last sub-rule, so it covers any input
@@ -146,7 +145,7 @@ namespace Dalveto.Gramatica
 					posicionInicial,
 					lector.Posicion
 				),
-				( valor, valor1, valor2, valor3, valor4, valor5, valor6, valor7, valor8, valor9 ),
+				( valor0, valor1, valor2, valor3, valor4, valor5, valor6, valor7, valor8, valor9 ),
 				lector
 			);
 		}
@@ -158,7 +157,7 @@ namespace Dalveto.Gramatica
 			return p_visitante.Visita( this, p_parametros );
 		}
 
-		(Boolean, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9), LectorFuente)
+		(bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9), LectorFuente)
 			IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9)>.Aplica( in LectorFuente p_lector )
 			=> Aplica( p_lector );
 	}

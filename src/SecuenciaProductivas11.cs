@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Dalveto.Gramatica
@@ -91,58 +90,58 @@ namespace Dalveto.Gramatica
 		public IEnumerable<ITerminal> Inicio()
 			=> regla0.Inicio();
 
-		public (Boolean, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10), LectorFuente) Aplica
+		public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10), LectorFuente) Aplica
 		( in LectorFuente p_lector )
 		{
-			(Boolean Aplica, Extension extension, T0 valor, LectorFuente lector) = regla0.Aplica( p_lector );
+			(bool aplica, Extension extension, T0 valor0, LectorFuente lector) = regla0.Aplica( p_lector );
 			// Failure at any of the eleven steps returns the original p_lector, so the sequence
 			// never consumes input when it fails, even after earlier sub-rules advanced the
 			// reader.
-			if( !Aplica )
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
 			// The overall span starts at the first match's start, saved now because each later
 			// sub-rule overwrites extension.
 			Posicion posicionInicial = extension.Inicio;
 
-			(Aplica, extension, T1 valor1, lector) = regla1.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T1 valor1, lector) = regla1.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T2 valor2, lector) = regla2.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T2 valor2, lector) = regla2.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T3 valor3, lector) = regla3.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T3 valor3, lector) = regla3.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T4 valor4, lector) = regla4.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T4 valor4, lector) = regla4.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T5 valor5, lector) = regla5.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T5 valor5, lector) = regla5.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T6 valor6, lector) = regla6.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T6 valor6, lector) = regla6.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T7 valor7, lector) = regla7.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T7 valor7, lector) = regla7.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T8 valor8, lector) = regla8.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T8 valor8, lector) = regla8.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T9 valor9, lector) = regla9.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T9 valor9, lector) = regla9.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
-			(Aplica, extension, T10 valor10, lector) = regla10.Aplica( lector );
-			if( !Aplica )
+			(aplica, extension, T10 valor10, lector) = regla10.Aplica( lector );
+			if( !aplica )
 				return ( false, default, default, p_lector );
 
 			// The end position comes from the reader after regla10, so gaps consumed between
@@ -156,7 +155,7 @@ namespace Dalveto.Gramatica
 					posicionInicial,
 					lector.Posicion
 				),
-				( valor, valor1, valor2, valor3, valor4, valor5, valor6, valor7, valor8, valor9, valor10 ),
+				( valor0, valor1, valor2, valor3, valor4, valor5, valor6, valor7, valor8, valor9, valor10 ),
 				lector
 			);
 		}
@@ -170,7 +169,7 @@ namespace Dalveto.Gramatica
 			return p_visitante.Visita( this, p_parametros );
 		}
 
-		(Boolean, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10), LectorFuente)
+		(bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10), LectorFuente)
 			IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10)>.Aplica( in LectorFuente p_lector )
 			=> Aplica( p_lector );
 	}
