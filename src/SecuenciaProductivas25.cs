@@ -196,27 +196,27 @@ namespace Dalveto.Gramatica
          if (!quinceavo.Item1)
             return (false, default, default, p_lector);
 
-         var diesEseisavo = regla15.Aplica(quinceavo.Item4);
+         var dieciseisavo = regla15.Aplica(quinceavo.Item4);
 
-         if (!diesEseisavo.Item1)
+         if (!dieciseisavo.Item1)
             return (false, default, default, p_lector);
 
-         var diaseicelavo = regla16.Aplica(diesEseisavo.Item4);
+         var diecisieteavo = regla16.Aplica(dieciseisavo.Item4);
 
-         if (!diaseicelavo.Item1)
+         if (!diecisieteavo.Item1)
             return (false, default, default, p_lector);
 
-         var diesOchavo = regla17.Aplica(diaseicelavo.Item4);
+         var dieciochoavo = regla17.Aplica(diecisieteavo.Item4);
 
-         if (!diesOchavo.Item1)
+         if (!dieciochoavo.Item1)
             return (false, default, default, p_lector);
 
-         var dieseisnaveo = regla18.Aplica(diesOchavo.Item4);
+         var diecinueveavo = regla18.Aplica(dieciochoavo.Item4);
 
-         if (!dieseisnaveo.Item1)
+         if (!diecinueveavo.Item1)
             return (false, default, default, p_lector);
 
-         var veinteavo = regla19.Aplica(dieseisnaveo.Item4);
+         var veinteavo = regla19.Aplica(diecinueveavo.Item4);
 
          if (!veinteavo.Item1)
             return (false, default, default, p_lector);
@@ -231,26 +231,26 @@ namespace Dalveto.Gramatica
          if (!veintidosavo.Item1)
             return (false, default, default, p_lector);
 
-         var veintetresavo = regla22.Aplica(veintidosavo.Item4);
+         var veintitresavo = regla22.Aplica(veintidosavo.Item4);
 
-         if (!veintetresavo.Item1)
+         if (!veintitresavo.Item1)
             return (false, default, default, p_lector);
 
-         var veinticuatroavo = regla23.Aplica(veintetresavo.Item4);
+         var veinticuatroavo = regla23.Aplica(veintitresavo.Item4);
 
          if (!veinticuatroavo.Item1)
             return (false, default, default, p_lector);
 
-         var veintecincoavo= regla24.Aplica(veinticuatroavo.Item4);
+         var veinticincoavo= regla24.Aplica(veinticuatroavo.Item4);
 
-         if (!veintecincoavo.Item1)
+         if (!veinticincoavo.Item1)
             return (false, default, default, p_lector);
 
          // The span runs from the first match's start to the position of the reader left by the
          // last sub-rule. The results are packed in sub-rule order, so element N of the tuple
          // always comes from reglaN. The returned reader is the one after the last sub-rule, and
          // the next rule continues from there.
-         return (true, new Extension(inicio, veintecincoavo.Item4.Posicion), (primero.Item3, segundo.Item3, tercero.Item3, cuarto.Item3, quinto.Item3, sexto.Item3, septimo.Item3, octavo.Item3, noveno.Item3, decimo.Item3, onceavo.Item3, doceavo.Item3, treceavo.Item3, catorceavo.Item3, quinceavo.Item3, diesEseisavo.Item3, diaseicelavo.Item3, diesOchavo.Item3, dieseisnaveo.Item3, veinteavo.Item3, veintiunavo.Item3, veintidosavo.Item3, veintetresavo.Item3, veinticuatroavo.Item3, veintecincoavo.Item3), veintecincoavo.Item4);
+         return (true, new Extension(inicio, veinticincoavo.Item4.Posicion), (primero.Item3, segundo.Item3, tercero.Item3, cuarto.Item3, quinto.Item3, sexto.Item3, septimo.Item3, octavo.Item3, noveno.Item3, decimo.Item3, onceavo.Item3, doceavo.Item3, treceavo.Item3, catorceavo.Item3, quinceavo.Item3, dieciseisavo.Item3, diecisieteavo.Item3, dieciochoavo.Item3, diecinueveavo.Item3, veinteavo.Item3, veintiunavo.Item3, veintidosavo.Item3, veintitresavo.Item3, veinticuatroavo.Item3, veinticincoavo.Item3), veinticincoavo.Item4);
       }
 
       /// <summary>
