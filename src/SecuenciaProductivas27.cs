@@ -155,102 +155,101 @@ namespace Dalveto.Gramatica
         /// </summary>
         public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16, T17, T18, T19, T20, T21, T22, T23, T24, T25, T26), LectorFuente) Aplica( in LectorFuente p_lector)
         {
-            var(aplica1,    extension1,     nodo1,     lector1)    = regla0.Aplica( in p_lector );
+            var(aplica0,    extension0,     nodo0,     lector0)    = regla0.Aplica( in p_lector );
             // Every failure returns p_lector rather than the latest reader. This undoes whatever
             // the rules already matched consumed, so an enclosing rule can try an alternative from
             // the same position.
-            if (!aplica1)   return (false, default,  default, p_lector);
+            if (!aplica0)   return (false, default,  default, p_lector);
             // The span starts where the first rule's match starts, not at p_lector's position. If
             // regla0 skips input before its match (for example leading whitespace), that input
             // stays outside the span.
-            var posInicio = extension1.Inicio;
+            var posInicio = extension0.Inicio;
 
             // Each rule reads from the reader returned by the previous one. Reordering these
-            // steps, or passing the wrong reader, changes what each rule sees. The numbering is
-            // off by one: aplicaN, extensionN, nodoN and lectorN come from regla(N-1).
-            var (aplica2,   extension2,     nodo2,     lector2)    = regla1.Aplica( in lector1 );
+            // steps, or passing the wrong reader, changes what each rule sees.
+            var (aplica1,   extension1,     nodo1,     lector1)    = regla1.Aplica( in lector0 );
+            if (!aplica1)   return (false, default,  default, p_lector);
+
+            var (aplica2,   extension2,     nodo2,     lector2)    = regla2.Aplica( in lector1 );
             if (!aplica2)   return (false, default,  default, p_lector);
 
-            var (aplica3,   extension3,     nodo3,     lector3)    = regla2.Aplica( in lector2 );
+            var (aplica3,   extension3,     nodo3,     lector3)    = regla3.Aplica( in lector2 );
             if (!aplica3)   return (false, default,  default, p_lector);
 
-            var (aplica4,   extension4,     nodo4,     lector4)    = regla3.Aplica( in lector3 );
+            var (aplica4,   extension4,     nodo4,     lector4)    = regla4.Aplica( in lector3 );
             if (!aplica4)   return (false, default,  default, p_lector);
 
-            var (aplica5,   extension5,     nodo5,     lector5)    = regla4.Aplica( in lector4 );
+            var (aplica5,   extension5,     nodo5,     lector5)    = regla5.Aplica( in lector4 );
             if (!aplica5)   return (false, default,  default, p_lector);
 
-            var (aplica6,   extension6,     nodo6,     lector6)    = regla5.Aplica( in lector5 );
+            var (aplica6,   extension6,     nodo6,     lector6)    = regla6.Aplica( in lector5 );
             if (!aplica6)   return (false, default,  default, p_lector);
 
-            var (aplica7,   extension7,     nodo7,     lector7)    = regla6.Aplica( in lector6 );
+            var (aplica7,   extension7,     nodo7,     lector7)    = regla7.Aplica( in lector6 );
             if (!aplica7)   return (false, default,  default, p_lector);
 
-            var (aplica8,   extension8,     nodo8,     lector8)    = regla7.Aplica( in lector7 );
+            var (aplica8,   extension8,     nodo8,     lector8)    = regla8.Aplica( in lector7 );
             if (!aplica8)   return (false, default,  default, p_lector);
 
-            var (aplica9,   extension9,     nodo9,     lector9)    = regla8.Aplica( in lector8 );
-            if (!aplica9)   return (false, default,  default, p_lector);
+            var (aplica9,  extension9,    nodo9,    lector9)   = regla9.Aplica( in lector8 );
+            if (!aplica9)  return (false, default,  default, p_lector);
 
-            var (aplica10,  extension10,    nodo10,    lector10)   = regla9.Aplica( in lector9 );
+            var (aplica10,  extension10,    nodo10,    lector10)   = regla10.Aplica( in lector9 );
             if (!aplica10)  return (false, default,  default, p_lector);
 
-            var (aplica11,  extension11,    nodo11,    lector11)   = regla10.Aplica( in lector10 );
+            var (aplica11,  extension11,    nodo11,    lector11)   = regla11.Aplica( in lector10 );
             if (!aplica11)  return (false, default,  default, p_lector);
 
-            var (aplica12,  extension12,    nodo12,    lector12)   = regla11.Aplica( in lector11 );
+            var (aplica12,  extension12,    nodo12,    lector12)   = regla12.Aplica( in lector11 );
             if (!aplica12)  return (false, default,  default, p_lector);
 
-            var (aplica13,  extension13,    nodo13,    lector13)   = regla12.Aplica( in lector12 );
+            var (aplica13,  extension13,    nodo13,    lector13)   = regla13.Aplica( in lector12 );
             if (!aplica13)  return (false, default,  default, p_lector);
 
-            var (aplica14,  extension14,    nodo14,    lector14)   = regla13.Aplica( in lector13 );
+            var (aplica14,  extension14,    nodo14,    lector14)   = regla14.Aplica( in lector13 );
             if (!aplica14)  return (false, default,  default, p_lector);
 
-            var (aplica15,  extension15,    nodo15,    lector15)   = regla14.Aplica( in lector14 );
+            var (aplica15,  extension15,    nodo15,    lector15)   = regla15.Aplica( in lector14 );
             if (!aplica15)  return (false, default,  default, p_lector);
 
-            var (aplica16,  extension16,    nodo16,    lector16)   = regla15.Aplica( in lector15 );
+            var (aplica16,  extension16,    nodo16,    lector16)   = regla16.Aplica( in lector15 );
             if (!aplica16)  return (false, default,  default, p_lector);
 
-            var (aplica17,  extension17,    nodo17,    lector17)   = regla16.Aplica( in lector16 );
+            var (aplica17,  extension17,    nodo17,    lector17)   = regla17.Aplica( in lector16 );
             if (!aplica17)  return (false, default,  default, p_lector);
 
-            var (aplica18,  extension18,    nodo18,    lector18)   = regla17.Aplica( in lector17 );
+            var (aplica18,  extension18,    nodo18,    lector18)   = regla18.Aplica( in lector17 );
             if (!aplica18)  return (false, default,  default, p_lector);
 
-            var (aplica19,  extension19,    nodo19,    lector19)   = regla18.Aplica( in lector18 );
+            var (aplica19,  extension19,    nodo19,    lector19)   = regla19.Aplica( in lector18 );
             if (!aplica19)  return (false, default,  default, p_lector);
 
-            var (aplica20,  extension20,    nodo20,    lector20)   = regla19.Aplica( in lector19 );
+            var (aplica20,  extension20,    nodo20,    lector20)   = regla20.Aplica( in lector19 );
             if (!aplica20)  return (false, default,  default, p_lector);
 
-            var (aplica21,  extension21,    nodo21,    lector21)   = regla20.Aplica( in lector20 );
+            var (aplica21,  extension21,    nodo21,    lector21)   = regla21.Aplica( in lector20 );
             if (!aplica21)  return (false, default,  default, p_lector);
 
-            var (aplica22,  extension22,    nodo22,    lector22)   = regla21.Aplica( in lector21 );
+            var (aplica22,  extension22,    nodo22,    lector22)   = regla22.Aplica( in lector21 );
             if (!aplica22)  return (false, default,  default, p_lector);
 
-            var (aplica23,  extension23,    nodo23,    lector23)   = regla22.Aplica( in lector22 );
+            var (aplica23,  extension23,    nodo23,    lector23)   = regla23.Aplica( in lector22 );
             if (!aplica23)  return (false, default,  default, p_lector);
 
-            var (aplica24,  extension24,    nodo24,    lector24)   = regla23.Aplica( in lector23 );
+            var (aplica24,  extension24,    nodo24,    lector24)   = regla24.Aplica( in lector23 );
             if (!aplica24)  return (false, default,  default, p_lector);
 
-            var (aplica25,  extension25,    nodo25,    lector25)   = regla24.Aplica( in lector24 );
+            var (aplica25,  extension25,    nodo25,    lector25)   = regla25.Aplica( in lector24 );
             if (!aplica25)  return (false, default,  default, p_lector);
 
-            var (aplica26,  extension26,    nodo26,    lector26)   = regla25.Aplica( in lector25 );
+            var (aplica26,  extension26,    nodo26,    lector26)   = regla26.Aplica( in lector25 );
             if (!aplica26)  return (false, default,  default, p_lector);
-
-            var (aplica27,  extension27,    nodo27,    lector27)   = regla26.Aplica( in lector26 );
-            if (!aplica27)  return (false, default,  default, p_lector);
 
             // The span runs from the first match's start to the final reader's position. It is not
             // the last rule's own span end, so anything regla26 read after its match is included.
             // For example, a first match at 10 and a final reader at 42 give a span of 10 to 42.
-            // Only the first rule's span is used; extension2 to extension27 are read and ignored.
-            return (true, new Extension( posInicio, lector27.Posicion), (nodo1, nodo2, nodo3, nodo4, nodo5, nodo6, nodo7, nodo8, nodo9, nodo10, nodo11, nodo12, nodo13, nodo14, nodo15, nodo16, nodo17, nodo18, nodo19, nodo20, nodo21, nodo22, nodo23, nodo24, nodo25, nodo26, nodo27), lector27 );
+            // Only the first rule's span is used; extension1 to extension26 are read and ignored.
+            return (true, new Extension( posInicio, lector26.Posicion), (nodo0, nodo1, nodo2, nodo3, nodo4, nodo5, nodo6, nodo7, nodo8, nodo9, nodo10, nodo11, nodo12, nodo13, nodo14, nodo15, nodo16, nodo17, nodo18, nodo19, nodo20, nodo21, nodo22, nodo23, nodo24, nodo25, nodo26), lector26 );
         }
 
         #endregion
