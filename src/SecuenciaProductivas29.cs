@@ -147,76 +147,76 @@ namespace Dalveto.Gramatica {
                 // The reader is passed with `in`, so the rule receives a read-only reference.
                 // Progress is only ever reported through the returned reader, never by changing
                 // p_lector.
-                var (p_exito, p_extension, c0, lector_0) = regla0.Aplica(in p_lector);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
+                var (exito, extension, c0, lector_0) = regla0.Aplica(in p_lector);
+                if(!exito) return (false, new Extension(), default, p_lector);
                 // The start of the combined span is taken once, from the first rule's extension.
-                // p_extension is overwritten by every later rule, so this must be read here,
+                // extension is overwritten by every later rule, so this must be read here,
                 // before the next assignment, or the span would start at the last rule instead.
-                var p_inicio = p_extension.Inicio;
-                (p_exito, p_extension, var c1, var lector_1) = regla1.Aplica(in lector_0);
+                var inicio = extension.Inicio;
+                (exito, extension, var c1, var lector_1) = regla1.Aplica(in lector_0);
                 // On any failure the caller gets back p_lector, the reader as it was before regla0
                 // ran, not the partly advanced lector_n. This lets the caller try an alternative
                 // from the original position. The extension is empty and every partial result is
                 // dropped as default, even those already produced.
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c2, var lector_2) = regla2.Aplica(in lector_1);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c3, var lector_3) = regla3.Aplica(in lector_2);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c4, var lector_4) = regla4.Aplica(in lector_3);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c5, var lector_5) = regla5.Aplica(in lector_4);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c6, var lector_6) = regla6.Aplica(in lector_5);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c7, var lector_7) = regla7.Aplica(in lector_6);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c8, var lector_8) = regla8.Aplica(in lector_7);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c9, var lector_9) = regla9.Aplica(in lector_8);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c10, var lector_10) = regla10.Aplica(in lector_9);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c11, var lector_11) = regla11.Aplica(in lector_10);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c12, var lector_12) = regla12.Aplica(in lector_11);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c13, var lector_13) = regla13.Aplica(in lector_12);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c14, var lector_14) = regla14.Aplica(in lector_13);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c15, var lector_15) = regla15.Aplica(in lector_14);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c16, var lector_16) = regla16.Aplica(in lector_15);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c17, var lector_17) = regla17.Aplica(in lector_16);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c18, var lector_18) = regla18.Aplica(in lector_17);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c19, var lector_19) = regla19.Aplica(in lector_18);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c20, var lector_20) = regla20.Aplica(in lector_19);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c21, var lector_21) = regla21.Aplica(in lector_20);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c22, var lector_22) = regla22.Aplica(in lector_21);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c23, var lector_23) = regla23.Aplica(in lector_22);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c24, var lector_24) = regla24.Aplica(in lector_23);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c25, var lector_25) = regla25.Aplica(in lector_24);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c26, var lector_26) = regla26.Aplica(in lector_25);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c27, var lector_27) = regla27.Aplica(in lector_26);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
-                (p_exito, p_extension, var c28, var lector_28) = regla28.Aplica(in lector_27);
-                if(!p_exito) return (false, new Extension(), default, p_lector);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c2, var lector_2) = regla2.Aplica(in lector_1);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c3, var lector_3) = regla3.Aplica(in lector_2);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c4, var lector_4) = regla4.Aplica(in lector_3);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c5, var lector_5) = regla5.Aplica(in lector_4);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c6, var lector_6) = regla6.Aplica(in lector_5);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c7, var lector_7) = regla7.Aplica(in lector_6);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c8, var lector_8) = regla8.Aplica(in lector_7);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c9, var lector_9) = regla9.Aplica(in lector_8);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c10, var lector_10) = regla10.Aplica(in lector_9);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c11, var lector_11) = regla11.Aplica(in lector_10);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c12, var lector_12) = regla12.Aplica(in lector_11);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c13, var lector_13) = regla13.Aplica(in lector_12);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c14, var lector_14) = regla14.Aplica(in lector_13);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c15, var lector_15) = regla15.Aplica(in lector_14);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c16, var lector_16) = regla16.Aplica(in lector_15);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c17, var lector_17) = regla17.Aplica(in lector_16);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c18, var lector_18) = regla18.Aplica(in lector_17);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c19, var lector_19) = regla19.Aplica(in lector_18);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c20, var lector_20) = regla20.Aplica(in lector_19);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c21, var lector_21) = regla21.Aplica(in lector_20);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c22, var lector_22) = regla22.Aplica(in lector_21);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c23, var lector_23) = regla23.Aplica(in lector_22);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c24, var lector_24) = regla24.Aplica(in lector_23);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c25, var lector_25) = regla25.Aplica(in lector_24);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c26, var lector_26) = regla26.Aplica(in lector_25);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c27, var lector_27) = regla27.Aplica(in lector_26);
+                if(!exito) return (false, new Extension(), default, p_lector);
+                (exito, extension, var c28, var lector_28) = regla28.Aplica(in lector_27);
+                if(!exito) return (false, new Extension(), default, p_lector);
                 // The span runs from the first rule's start to the reader position after regla28.
                 // Its end comes from the reader, not from regla28's own extension. The returned
                 // reader is lector_28, so the caller resumes right after the whole sequence.
-                return (true, new Extension(p_inicio, lector_28.Posicion), 
+                return (true, new Extension(inicio, lector_28.Posicion), 
                         (c0, c1, c2, c3, c4, c5, c6, 
                             c7, c8, c9, c10, c11, c12, c13, 
                             c14, c15, c16, c17, c18, c19, c20,
