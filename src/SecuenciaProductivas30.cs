@@ -177,112 +177,112 @@ namespace Dalveto.Gramatica
         /// </summary>
         public (bool, Extension, (T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29))))), LectorFuente) Aplica(in LectorFuente p_lector)
         {
-            var (aceptado0, posicion0, valor0, siguienteLector0) = this.regla0.Aplica(p_lector);
-            // On failure the caller's original p_lector is returned rather than siguienteLector0.
+            var (aceptado, extension, valor0, siguienteLector) = this.regla0.Aplica(p_lector);
+            // On failure the caller's original p_lector is returned rather than siguienteLector.
             // This means a partial match never advances the reader, and the caller can try another
             // alternative from the same point.
-            if (!aceptado0)
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            // The start of the span is captured here, from the first rule only, because posicion0
+            // The start of the span is captured here, from the first rule only, because extension
             // is overwritten by every later step. If this moved below the next call, the span
             // would begin at the second part instead of the first.
-            var inicio = posicion0.Inicio;
-            (aceptado0, posicion0, var valor1, siguienteLector0) = this.regla1.Aplica(siguienteLector0);
-            if (!aceptado0)
+            var inicio = extension.Inicio;
+            (aceptado, extension, var valor1, siguienteLector) = this.regla1.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor2, siguienteLector0) = this.regla2.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor2, siguienteLector) = this.regla2.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor3, siguienteLector0) = this.regla3.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor3, siguienteLector) = this.regla3.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor4, siguienteLector0) = this.regla4.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor4, siguienteLector) = this.regla4.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor5, siguienteLector0) = this.regla5.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor5, siguienteLector) = this.regla5.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor6, siguienteLector0) = this.regla6.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor6, siguienteLector) = this.regla6.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor7, siguienteLector0) = this.regla7.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor7, siguienteLector) = this.regla7.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor8, siguienteLector0) = this.regla8.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor8, siguienteLector) = this.regla8.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor9, siguienteLector0) = this.regla9.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor9, siguienteLector) = this.regla9.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor10, siguienteLector0) = this.regla10.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor10, siguienteLector) = this.regla10.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor11, siguienteLector0) = this.regla11.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor11, siguienteLector) = this.regla11.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor12, siguienteLector0) = this.regla12.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor12, siguienteLector) = this.regla12.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor13, siguienteLector0) = this.regla13.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor13, siguienteLector) = this.regla13.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor14, siguienteLector0) = this.regla14.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor14, siguienteLector) = this.regla14.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor15, siguienteLector0) = this.regla15.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor15, siguienteLector) = this.regla15.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor16, siguienteLector0) = this.regla16.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor16, siguienteLector) = this.regla16.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor17, siguienteLector0) = this.regla17.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor17, siguienteLector) = this.regla17.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor18, siguienteLector0) = this.regla18.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor18, siguienteLector) = this.regla18.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor19, siguienteLector0) = this.regla19.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor19, siguienteLector) = this.regla19.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor20, siguienteLector0) = this.regla20.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor20, siguienteLector) = this.regla20.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor21, siguienteLector0) = this.regla21.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor21, siguienteLector) = this.regla21.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor22, siguienteLector0) = this.regla22.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor22, siguienteLector) = this.regla22.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor23, siguienteLector0) = this.regla23.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor23, siguienteLector) = this.regla23.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor24, siguienteLector0) = this.regla24.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor24, siguienteLector) = this.regla24.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor25, siguienteLector0) = this.regla25.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor25, siguienteLector) = this.regla25.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor26, siguienteLector0) = this.regla26.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor26, siguienteLector) = this.regla26.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor27, siguienteLector0) = this.regla27.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor27, siguienteLector) = this.regla27.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor28, siguienteLector0) = this.regla28.Aplica(siguienteLector0);
-            if (!aceptado0)
+            (aceptado, extension, var valor28, siguienteLector) = this.regla28.Aplica(siguienteLector);
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
-            (aceptado0, posicion0, var valor29, siguienteLector0) = this.regla29.Aplica(siguienteLector0);
+            (aceptado, extension, var valor29, siguienteLector) = this.regla29.Aplica(siguienteLector);
             // This is the last check. Past this point all thirty parts have matched, and
-            // siguienteLector0 sits right after part 29.
-            if (!aceptado0)
+            // siguienteLector sits right after part 29.
+            if (!aceptado)
                 return (false, default(Extension), default((T0, T1, T2, T3, T4, T5, T6, (T7, T8, T9, T10, T11, T12, T13, (T14, T15, T16, T17, T18, T19, T20, (T21, T22, T23, T24, T25, T26, T27, (T28, T29)))))), p_lector);
 
             // The span runs from where the first part began to the position of the reader left by
             // the last part. For example, if part 0 starts at 10 and the reader is at 42 after
             // part 29, the span is 10 to 42. The values are laid out in the same 7/7/7/7/2 nesting
             // as the return type, so valor7 is reached through Item8.Item1 of the outer tuple.
-            return (true, new Extension(inicio, siguienteLector0.Posicion), (valor0, valor1, valor2, valor3, valor4, valor5, valor6, (valor7, valor8, valor9, valor10, valor11, valor12, valor13, (valor14,
-            valor15, valor16, valor17, valor18, valor19, valor20, (valor21, valor22, valor23, valor24, valor25, valor26, valor27, (valor28, valor29))))), siguienteLector0);
+            return (true, new Extension(inicio, siguienteLector.Posicion), (valor0, valor1, valor2, valor3, valor4, valor5, valor6, (valor7, valor8, valor9, valor10, valor11, valor12, valor13, (valor14,
+            valor15, valor16, valor17, valor18, valor19, valor20, (valor21, valor22, valor23, valor24, valor25, valor26, valor27, (valor28, valor29))))), siguienteLector);
         }
 
         /// <summary>
