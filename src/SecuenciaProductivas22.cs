@@ -119,14 +119,14 @@ namespace Dalveto.Gramatica
             // Steps run strictly in order, each from the reader left by the previous one;
             // reordering them changes both what is matched and the tuple slot each result lands
             // in.
-            var eg = regla0.Aplica( in p_lector );
-            if ( !eg.Item1 ) return fallo;
+            var e0 = regla0.Aplica( in p_lector );
+            if ( !e0.Item1 ) return fallo;
             // Only the first step's span start is kept; the end comes from the reader after the
             // last step, so the reported span covers all twenty-two steps, including any input
             // consumed between their own spans.
-            var inicio = eg.Item2.Inicio;
-            var c0 = eg.Item3;
-            var lector = eg.Item4;
+            var inicio = e0.Item2.Inicio;
+            var c0 = e0.Item3;
+            var lector = e0.Item4;
 
             // Each step stops the sequence on its first failure, so later sub-rules are never
             // tried and no side effects of theirs occur.
