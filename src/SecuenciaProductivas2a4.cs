@@ -25,7 +25,7 @@ namespace Dalveto.Gramatica
 
         public (bool, Extension, (T0, T1), LectorFuente) Aplica(in LectorFuente p_lector)
         {
-            (bool exito, Extension extension, T0 regla, LectorFuente lector) = regla0.Aplica(p_lector);
+            (bool exito, Extension extension, T0 t0, LectorFuente lector) = regla0.Aplica(p_lector);
             if (exito)
             {
                 // The start comes from the first rule's match; later extensions are overwritten
@@ -33,7 +33,7 @@ namespace Dalveto.Gramatica
                 Posicion inicio = extension.Inicio;
                 (exito, extension, T1 t1, lector) = regla1.Aplica(lector);
                 if (exito)
-                    return (true, new Extension(inicio, lector.Posicion), (regla, t1), lector);
+                    return (true, new Extension(inicio, lector.Posicion), (t0, t1), lector);
             }
             // Any failing step rewinds to the caller's reader, so a partial match consumes
             // nothing.
@@ -70,7 +70,7 @@ namespace Dalveto.Gramatica
 
         public (bool, Extension, (T0, T1, T2), LectorFuente) Aplica(in LectorFuente p_lector)
         {
-            (bool exito, Extension extension, T0 regla, LectorFuente lector) = regla0.Aplica(p_lector);
+            (bool exito, Extension extension, T0 t0, LectorFuente lector) = regla0.Aplica(p_lector);
             if (exito)
             {
                 Posicion inicio = extension.Inicio;
@@ -79,7 +79,7 @@ namespace Dalveto.Gramatica
                 {
                     (exito, extension, T2 t2, lector) = regla2.Aplica(lector);
                     if (exito)
-                        return (true, new Extension(inicio, lector.Posicion), (regla, t1, t2), lector);
+                        return (true, new Extension(inicio, lector.Posicion), (t0, t1, t2), lector);
                 }
             }
             return (false, default, default, p_lector);
@@ -117,7 +117,7 @@ namespace Dalveto.Gramatica
 
         public (bool, Extension, (T0, T1, T2, T3), LectorFuente) Aplica(in LectorFuente p_lector)
         {
-            (bool exito, Extension extension, T0 regla, LectorFuente lector) = regla0.Aplica(p_lector);
+            (bool exito, Extension extension, T0 t0, LectorFuente lector) = regla0.Aplica(p_lector);
             if (exito)
             {
                 Posicion inicio = extension.Inicio;
@@ -129,7 +129,7 @@ namespace Dalveto.Gramatica
                     {
                         (exito, extension, T3 t3, lector) = regla3.Aplica(lector);
                         if (exito)
-                            return (true, new Extension(inicio, lector.Posicion), (regla, t1, t2, t3), lector);
+                            return (true, new Extension(inicio, lector.Posicion), (t0, t1, t2, t3), lector);
                     }
                 }
             }
