@@ -32,56 +32,43 @@ namespace Dalveto.Gramatica
             // The sub-rules are chained by reader: each one receives the reader returned by the
             // previous one. Passing p_lector again to a later rule would make it match from the
             // start of the sequence.
-            var (v_ok, v_extension, v_valor0, v_lector0) = regla0.Aplica(in p_lector);
+            var (v_ok0, v_extension0, v_valor0, v_lector0) = regla0.Aplica(in p_lector);
             // Every failure returns the caller's original p_lector, not the partly advanced
             // reader. On a failed match the sequence consumes nothing, so an enclosing rule can
             // try another option from the same point.
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok0) { return (false, default(Extension), default, p_lector); }
             // The start of the span is taken from regla0's own extension, not from p_lector. If
             // regla0 skips something before its match, the skipped part stays outside the reported
             // span.
-            Posicion v_inicio = v_extension.Inicio;
+            Posicion v_inicio = v_extension0.Inicio;
             var (v_ok1, v_extension1, v_valor1, v_lector1) = regla1.Aplica(in v_lector0);
-            v_ok = v_ok1; v_extension = v_extension1;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok1) { return (false, default(Extension), default, p_lector); }
             var (v_ok2, v_extension2, v_valor2, v_lector2) = regla2.Aplica(in v_lector1);
-            v_ok = v_ok2; v_extension = v_extension2;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok2) { return (false, default(Extension), default, p_lector); }
             var (v_ok3, v_extension3, v_valor3, v_lector3) = regla3.Aplica(in v_lector2);
-            v_ok = v_ok3; v_extension = v_extension3;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok3) { return (false, default(Extension), default, p_lector); }
             var (v_ok4, v_extension4, v_valor4, v_lector4) = regla4.Aplica(in v_lector3);
-            v_ok = v_ok4; v_extension = v_extension4;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok4) { return (false, default(Extension), default, p_lector); }
             var (v_ok5, v_extension5, v_valor5, v_lector5) = regla5.Aplica(in v_lector4);
-            v_ok = v_ok5; v_extension = v_extension5;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok5) { return (false, default(Extension), default, p_lector); }
             var (v_ok6, v_extension6, v_valor6, v_lector6) = regla6.Aplica(in v_lector5);
-            v_ok = v_ok6; v_extension = v_extension6;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok6) { return (false, default(Extension), default, p_lector); }
             var (v_ok7, v_extension7, v_valor7, v_lector7) = regla7.Aplica(in v_lector6);
-            v_ok = v_ok7; v_extension = v_extension7;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok7) { return (false, default(Extension), default, p_lector); }
             var (v_ok8, v_extension8, v_valor8, v_lector8) = regla8.Aplica(in v_lector7);
-            v_ok = v_ok8; v_extension = v_extension8;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok8) { return (false, default(Extension), default, p_lector); }
             var (v_ok9, v_extension9, v_valor9, v_lector9) = regla9.Aplica(in v_lector8);
-            v_ok = v_ok9; v_extension = v_extension9;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok9) { return (false, default(Extension), default, p_lector); }
             var (v_ok10, v_extension10, v_valor10, v_lector10) = regla10.Aplica(in v_lector9);
-            v_ok = v_ok10; v_extension = v_extension10;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok10) { return (false, default(Extension), default, p_lector); }
             var (v_ok11, v_extension11, v_valor11, v_lector11) = regla11.Aplica(in v_lector10);
-            v_ok = v_ok11; v_extension = v_extension11;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok11) { return (false, default(Extension), default, p_lector); }
             var (v_ok12, v_extension12, v_valor12, v_lector12) = regla12.Aplica(in v_lector11);
-            v_ok = v_ok12; v_extension = v_extension12;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            if (!v_ok12) { return (false, default(Extension), default, p_lector); }
             var (v_ok13, v_extension13, v_valor13, v_lector13) = regla13.Aplica(in v_lector12);
-            // The per-step extensions are stored but never used for the result; only each ok flag
-            // and reader matter. v_extension keeps just the last value assigned.
-            v_ok = v_ok13; v_extension = v_extension13;
-            if (!v_ok) { return (false, default(Extension), default, p_lector); }
+            // The per-step extensions are never used for the result; only each ok flag and reader
+            // matter.
+            if (!v_ok13) { return (false, default(Extension), default, p_lector); }
             // The span runs from the start of regla0 to the position of the final reader. For
             // example, if regla0 starts at 10 and regla13 leaves the reader at 42, the result
             // covers 10 to 42. The values come back in the same order as the rules.
