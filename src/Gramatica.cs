@@ -68,8 +68,7 @@ namespace Dalveto.Gramatica
     /// </summary>
     bool ITerminal.Aplica(in LectorFuente p_lector)
     {
-      var (v_producto,  v_extension,  v_valor, v_lector) = Aplica(p_lector);
-      return v_producto;
+      return Aplica(p_lector).aceptado;
     }
 
     /// <summary>
@@ -129,9 +128,8 @@ namespace Dalveto.Gramatica
         if (Inicio().Any(p_inicio => p_inicio.Aplica(v_lector)))
         {
           var (v_producto, v_extension, v_valor, lector) = this.regla.Aplica(p_lector);
-          v_lector = lector;
           if (v_producto)
-            return (v_producto, v_extension, v_valor, v_lector);
+            return (v_producto, v_extension, v_valor, lector);
         }
         else
         {
@@ -153,7 +151,7 @@ namespace Dalveto.Gramatica
       // this rule expects, that becomes a syntax error with the set message, not a quiet failure.
       v_lector = Regla.SaltaEspacios(p_lector);
       throw new ErrorSintacticoException(
-        (ErrorSintacticoException)null, v_lector.Posicion, v_lector.Posicion, mensaje);
+        null, v_lector.Posicion, v_lector.Posicion, mensaje);
 
     }
 
@@ -246,8 +244,7 @@ namespace Dalveto.Gramatica
 
     bool ITerminal.Aplica(in LectorFuente p_lector)
     {
-      var (v_producto, v_extension, v_valor, v_lector) = Aplica(p_lector);
-      return v_producto;
+      return Aplica(p_lector).aceptado;
     }
 
     /// <summary>
