@@ -16,9 +16,9 @@ namespace Dalveto.Gramatica
         public IReglaProductiva<T> Productiva => productiva;
         
 
-        public ImproductivaYProductiva(IReglaImproductiva p_improdutiva, IReglaProductiva<T> p_productiva)
+        public ImproductivaYProductiva(IReglaImproductiva p_improductiva, IReglaProductiva<T> p_productiva)
         {
-            improductiva = p_improdutiva;
+            improductiva = p_improductiva;
             productiva = p_productiva;
         }
 
