@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace Dalveto.Gramatica
 {
@@ -26,8 +25,7 @@ namespace Dalveto.Gramatica
 				return (existe, extension, lector);
 
 			// The second alternative starts over from the original position.
-			lector = p_lector;
-			(existe, extension, lector) = improductiva1.Aplica(lector);
+			(existe, extension, lector) = improductiva1.Aplica(p_lector);
 			if (!existe)
 				return (false, default, p_lector);
 			else

@@ -17,8 +17,7 @@ namespace Dalveto.Gramatica
 
 		public IEnumerable<ITerminal> Inicio()
 		{
-			var resultado = productiva0.Inicio().Concat(productiva1.Inicio());
-			return resultado;
+			return productiva0.Inicio().Concat(productiva1.Inicio());
 		}
 
 		public (bool, Extension, T, LectorFuente) Aplica(in LectorFuente p_lector)
