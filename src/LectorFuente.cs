@@ -47,14 +47,12 @@ namespace Dalveto.Gramatica
 		{
 			// Peeking has no bounds check, so reading past the terminating '\0' reads memory
 			// outside the string.
-			var resultado = ptr[p_desplazamiento];
-			return resultado;
+			return ptr[p_desplazamiento];
 		}
 
 		public LectorFuente Marcar()
 		{
-			var resultado = new LectorFuente(this.ptr, this.Posicion);
-			return resultado;
+			return new LectorFuente(this.ptr, this.Posicion);
 		}
 
 		public static void Hacer(string p_fuente, Action<LectorFuente> p_accion)
@@ -63,8 +61,7 @@ namespace Dalveto.Gramatica
 			// be stored.
 			fixed (char* ptr = p_fuente)
 			{
-				var source = ptr;
-				var lector = new LectorFuente(source);
+				var lector = new LectorFuente(ptr);
 				p_accion(lector);
 			}
 		}
@@ -73,10 +70,8 @@ namespace Dalveto.Gramatica
 		{
 			fixed (char* ptr = p_fuente)
 			{
-				var source = ptr;
-				var lector = new LectorFuente(source);
-				var resultado = p_func(lector);
-				return resultado;
+				var lector = new LectorFuente(ptr);
+				return p_func(lector);
 			}
 		}
 
