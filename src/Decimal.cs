@@ -66,14 +66,14 @@ namespace Dalveto.Gramatica
 			decimal valor = 0m;
 			if (lector.Ojea(0) != '.')
 			{
-				// Subtracting 48 turns the digit character into its value, e.g. '7' becomes 7.
-				valor = lector.Ojea(0) - 48;
+				// Subtracting '0' turns the digit character into its value, e.g. '7' becomes 7.
+				valor = lector.Ojea(0) - '0';
 				lector.Lee();
 				while (lector.Ojea(0) >= '0' && lector.Ojea(0) <= '9')
 				{
 					lexema.Append(lector.Ojea(0));
 					valor *= 10m;
-					valor += lector.Ojea(0) - 48;
+					valor += lector.Ojea(0) - '0';
 					lector.Lee();
 				}
 			}
@@ -89,7 +89,7 @@ namespace Dalveto.Gramatica
 				while (lector.Ojea(0) >= '0' && lector.Ojea(0) <= '9')
 				{
 					lexema.Append(lector.Ojea(0));
-					valor += (lector.Ojea(0) - 48) * peso;
+					valor += (lector.Ojea(0) - '0') * peso;
 					lector.Lee();
 					peso /= 10;
 				}
@@ -125,7 +125,7 @@ namespace Dalveto.Gramatica
 				{
 					lexema.Append(lector.Ojea(0));
 					expo *= 10;
-					expo += lector.Ojea(0) - 48;
+					expo += lector.Ojea(0) - '0';
 					lector.Lee();
 				}
 

@@ -37,13 +37,13 @@ namespace Dalveto.Gramatica
 				if (signo == -1)
 					lector.Lee();
 
-				long valor = lector.Ojea(0) - 48;
+				long valor = lector.Ojea(0) - '0';
 				lector.Lee();
 				while (lector.Ojea(0) >= '0' && lector.Ojea(0) <= '9')
 				{
 					lexema.Append(lector.Ojea(0));
 					valor *= 10;
-					valor += lector.Ojea(0) - 48;
+					valor += lector.Ojea(0) - '0';
 					// A numeral beyond the int range is no int: it fails instead of wrapping.
 					if (valor * signo > int.MaxValue || valor * signo < int.MinValue)
 						return (false, default, default, p_lector);
