@@ -1,7 +1,7 @@
 namespace Dalveto.Gramatica
 {
     /// <summary>
-    /// Composición de una secuencia de reglarl
+    /// Composición de una secuencia de reglas
     /// </summary>
     public partial class SecuenciaProductivas<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13> : IReglaProductiva<(T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13)>, IRegla
     {
