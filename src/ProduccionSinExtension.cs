@@ -26,9 +26,9 @@ namespace Dalveto.Gramatica
 		/// </summary>
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, T t, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, T t, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t), lector_final);
 
 			// On failure the result carries Extension.Ninguna, default(U) and the caller's reader,
@@ -66,10 +66,10 @@ namespace Dalveto.Gramatica
 		/// </summary>
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1), lector_final);
 
 			// On failure this form returns the inner rule's extension, unlike the single-part
@@ -107,10 +107,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -140,10 +140,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -173,10 +173,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -206,10 +206,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -239,10 +239,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -273,10 +273,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6, t7), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -306,10 +306,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6, t7, t8), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -339,10 +339,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8, T9 t9) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6, t7, t8, t9), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -372,10 +372,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8, T9 t9, T10 t10) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6, t7, t8, t9, t10), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -405,10 +405,10 @@ namespace Dalveto.Gramatica
 
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8, T9 t9, T10 t10, T11 t11) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6, t7, t8, t9, t10, t11), lector_final);
 
 			return (false, extension, default(U), p_lector);
@@ -443,10 +443,10 @@ namespace Dalveto.Gramatica
 		/// </summary>
 		public (bool, Extension, U, LectorFuente) Aplica(in LectorFuente p_lector)
 		{
-			(bool p_aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
+			(bool aplica, Extension extension, (T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12) tupla, LectorFuente lector_final) = productiva.Aplica(p_lector);
 			(T0 t0, T1 t1, T2 t2, T3 t3, T4 t4, T5 t5, T6 t6, T7 t7, T8 t8, T9 t9, T10 t10, T11 t11, T12 t12) = tupla;
 			
-			if (p_aplica)
+			if (aplica)
 				return (true, extension, this.func.Invoke(t0, t1, t2, t3, t4, t5, t6, t7, t8, t9, t10, t11, t12), lector_final);
 
 			return (false, extension, default(U), p_lector);
